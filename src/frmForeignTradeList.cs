@@ -709,7 +709,7 @@ namespace DormeVan.WinForeignTrade
 
         protected override void LoadUGList(string queryString)
         {
-            string secuString = Helper.GetSecuString("frmForeignTradeList", "ForeignTradeMng");
+            secuString = Helper.GetSecuString("frmForeignTradeList", "ForeignTradeMng");
             if (secuString == "")
             {
                 Helper.MsgInformation("没有配置权限，请在角色管理中检查是否配置了外贸管理权限！");
