@@ -240,7 +240,8 @@ namespace Infragistics.Win.UltraWinGrid
         public void EndInit() { }
 
         /// <summary>Binds DataSource, lays its columns out as the first band says, then raises
-        /// InitializeLayout, sorts, raises InitializeRow for every row and shows the summaries.</summary>
+        /// InitializeLayout, sorts by the first column with a SortIndicator, raises InitializeRow
+        /// for every row and shows the summaries.</summary>
         public void DataBind()
         {
             view.DataSource = DataSource;
@@ -258,15 +259,11 @@ namespace Infragistics.Win.UltraWinGrid
                     : align == HAlign.Right ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
             }
             if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(DisplayLayout));
-            foreach (UltraGridColumn column in DisplayLayout.Bands[0].Columns)
-            {
-                if (column.SortIndicator != SortIndicator.None && ViewColumn(column.Key) != null)
-                {
-                    view.Sort(ViewColumn(column.Key), column.SortIndicator == SortIndicator.Descending
-                        ? ListSortDirection.Descending : ListSortDirection.Ascending);
-                }
-            }
-            InitializeRows();
+            UltraGridColumn sortColumn = DisplayLayout.Bands[0].Columns
+                .FirstOrDefault(c => c.SortIndicator != SortIndicator.None && ViewColumn(c.Key) != null);
+            if (sortColumn == null) InitializeRows();
+            else view.Sort(ViewColumn(sortColumn.Key), sortColumn.SortIndicator == SortIndicator.Descending
+                ? ListSortDirection.Descending : ListSortDirection.Ascending); // Sorted raises InitializeRow
             view.CurrentCell = null;
             ShowSummaries();
         }
