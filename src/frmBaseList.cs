@@ -55,8 +55,8 @@ namespace DormeVan.WinMain
 			// 
 			// UGList
 			// 
-			this.UGList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-				| System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+			this.UGList.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom
+				| System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.UGList.Location = new System.Drawing.Point(4, 100);
 			this.UGList.Size = new System.Drawing.Size(784, 359);
 			// 
